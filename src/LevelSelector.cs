@@ -56,7 +56,7 @@ public class LevelSelector : MonoBehaviour
             // Unlock keys count from 0 while labels count from 1: on page 1, item 3 reads Level13
             // and shows 14. Needs at least ten levelItem entries.
             int level = PlayerPrefs.GetInt("Level" + (currentPageNumber * 10 + i).ToString());
-            levelItem[i].transform.Find("LevelText").GetComponent<Text>().text = string.Empty + ((currentPageNumber * 10) + (i + 1)).ToString();
+            levelItem[i].transform.Find("LevelText").GetComponent<Text>().text = ((currentPageNumber * 10) + (i + 1)).ToString();
             if(level == 1)
             {
                 levelItem[i].transform.Find("Lock").gameObject.SetActive(false);
